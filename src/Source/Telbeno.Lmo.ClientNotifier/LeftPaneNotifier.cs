@@ -379,7 +379,7 @@ namespace Telbeno.Lmo.Client
             }
 
             var nestedFrame = new DispatcherFrame();
-            task.ContinueWith(_ => nestedFrame.Continue = false);
+            task.ContinueWith(_ => nestedFrame.Dispatcher.BeginInvoke(DispatcherPriority.Send, new Action(() => nestedFrame.Continue = false)));
             Dispatcher.PushFrame(nestedFrame);
             task.Wait();
         }
