@@ -10,7 +10,7 @@ namespace Telbeno.Lmo.ClientNotifier.Tests
     using Xunit;
 
     /// <summary>
-    /// Analyze and Shepardize through the citation service (jobs 6 and 7)
+    /// Analyze and Shepardize through the citation service
     /// </summary>
     public class AnalyzeTests
     {

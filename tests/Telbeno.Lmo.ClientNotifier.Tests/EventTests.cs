@@ -7,7 +7,7 @@ namespace Telbeno.Lmo.ClientNotifier.Tests
     using Xunit;
 
     /// <summary>
-    /// What the pane reports reaches the add-in as events (jobs 8 to 10)
+    /// What the pane reports reaches the add-in as events
     /// </summary>
     public class EventTests
     {

@@ -11,7 +11,7 @@ namespace Telbeno.Lmo.ClientNotifier.Tests
     using Xunit;
 
     /// <summary>
-    /// Opening the pane and sending it commands (jobs 1 to 5, 10 and 12)
+    /// Opening the pane and sending it commands
     /// </summary>
     public class PaneTests
     {

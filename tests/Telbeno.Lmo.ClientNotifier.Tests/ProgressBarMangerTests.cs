@@ -6,7 +6,7 @@ namespace Telbeno.Lmo.ClientNotifier.Tests
     using Xunit;
 
     /// <summary>
-    /// The left pane's progress window (job 11)
+    /// The left pane's progress window
     /// </summary>
     public class ProgressBarMangerTests
     {
