@@ -19,7 +19,7 @@ namespace Telbeno.Lmo.ClientNotifier.Example
         public Context Context { get; } = new Context();
 
         /// <summary>
-        /// Starts the citation service stand-in, opens the pane and runs each job once
+        /// Starts the citation service stand-in, opens the pane and runs each operation once
         /// </summary>
         public static void Main()
         {
@@ -79,7 +79,7 @@ namespace Telbeno.Lmo.ClientNotifier.Example
         /// <returns>Each citation's display, type and link</returns>
         private static object[] Cites(Context context)
         {
-            return context.Citations.Select(cite => (object)(cite.Display + " (" + cite.Type + ") " + cite.CiteUrl)).ToArray();
+            return context.Citations.Select(cite => cite.Display + " (" + cite.Type + ") " + cite.CiteUrl).ToArray();
         }
 
         /// <summary>
